@@ -1,0 +1,8 @@
+using GALREVAN.Dictionary.Models;
+
+namespace GALREVAN.Dictionary.Labels.Business
+{
+    public class LabelModel : SysParamModel
+    {
+    }
+}

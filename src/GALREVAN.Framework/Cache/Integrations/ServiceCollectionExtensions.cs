@@ -1,0 +1,13 @@
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace GALREVAN.Framework.Cache.Integrations
+{
+    public static class ServiceCollectionExtensions
+    {
+        public static IServiceCollection RegisterCacheComponents(this IServiceCollection services, IConfiguration configuration)
+        {
+            return services.AddMemoryCache();
+        }
+    }
+}

@@ -8,25 +8,17 @@ namespace GALREVAN.Framework.Common
     {
         public static TDestination AutoMap<TSource, TDestination>(TSource source)
         {
-            return CreateMapper<TSource, TDestination>().Map<TDestination>(source);
+            return new MapperConfiguration(config => config.CreateMap<TSource, TDestination>()).CreateMapper().Map<TDestination>(source);
         }
 
         public static List<TDestination> AutoMap<TSource, TDestination>(List<TSource> source)
         {
-            return CreateMapper<TSource, TDestination>().Map<List<TDestination>>(source);
+            return new MapperConfiguration(config => config.CreateMap<TSource, TDestination>()).CreateMapper().Map<List<TDestination>>(source);
         }
 
         public static Pagination<TDestination> AutoMap<TSource, TDestination>(Pagination<TSource> source)
         {
             return new Pagination<TDestination> { TotalCount = source.TotalCount, Items = AutoMap<TSource, TDestination>(source.Items.ToList()) };
         }
-
-        #region ..Private methods..
-        private static IMapper CreateMapper<TSource, TDestination>()
-        {
-            return new MapperConfiguration(config => config.CreateMap<TSource, TDestination>()).CreateMapper();
-        }
-
-        #endregion
     }
 }

@@ -71,9 +71,9 @@ namespace GALREVAN.Dictionary.Labels.Business
         }
 
         #region ..Private methods..
-        private Entities.SysParam ConvertToSysParamFromLabel(LabelModel sysParam)
+        private Entities.SysParam ConvertToSysParamFromLabel(LabelModel labelModel)
         {
-            return AutoMapperUtils.AutoMap<LabelModel, Entities.SysParam>(sysParam);
+            return AutoMapperUtils.AutoMap<LabelModel, Entities.SysParam>(labelModel);
         }
 
         private LabelModel ConvertToLabelFromSysParam(Entities.SysParam sysParam)

@@ -64,7 +64,7 @@ namespace GALREVAN.Dictionary.Labels.Business
             return ConvertToLabelsFromSysParams(sysParams);
         }
 
-        public async Task<IEnumerable<LabelModel>> ListByUser(Guid applicationId ,Guid categoryId, Guid actor)
+        public async Task<IEnumerable<LabelModel>> ListByUser(Guid applicationId, Guid categoryId, Guid actor)
         {
             var sysParams = await _sysParamService.FindByUserId(applicationId, categoryId, actor);
             return ConvertToLabelsFromSysParamModels(sysParams);
@@ -83,7 +83,7 @@ namespace GALREVAN.Dictionary.Labels.Business
 
         private IEnumerable<LabelModel> ConvertToLabelsFromSysParams(IEnumerable<Entities.SysParam> sysParams)
         {
-            return AutoMapperUtils.AutoMap <Entities.SysParam, LabelModel>(sysParams.ToList());
+            return AutoMapperUtils.AutoMap<Entities.SysParam, LabelModel>(sysParams.ToList());
         }
 
         private LabelModel ConvertToLabelFromSysParamModel(Models.SysParamModel sysParam)
